@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+using System.Threading;
+
+namespace midi
+{
+    class TimerPlayer:PlayerBase
+    {
+        Queue<MessagesPackage> pkgqueue;
+        public int TimerInterval { get; set; } = 50;
+        Timer timer;
+        public int TimeLine { get; set; }
+
+        /// <summary>
+        /// Runs on a thread-pool thread every TimerInterval ms and sends every package whose time
+        /// has been reached; the queue ending disposes the timer and closes the device.
+        /// </summary>
+        private void TimerTick(object state)
+        {
+            if(pkgqueue.Count == 0 || pkgqueue.Peek() == null)
+            {
+                timer.Dispose();
+                TimeLine = 0;
+                Close();
+                return;
+            }
+            // Packages are due when their time is not past TimeLine, so timing resolution is
+            // TimerInterval (50 ms by default).
+            while(pkgqueue.Count > 0 && !(pkgqueue.Peek().TimeLine > TimeLine))
+            {
+                pkgqueue.Dequeue().MessagesList.ForEach(msg => midiOutShortMsg(handle, msg));
+            }
+            TimeLine += TimerInterval;
+        }
+
+        private void CreatePackageQueue()
+        {
+            var packages = MessageProcessor.GetPackagesList(MsgList);
+            pkgqueue = new Queue<MessagesPackage>(packages);
+        }
+
+        public void Pause()
+        {
+            // Resetting the queue to null stops sending; GoOn rebuilds the queue from the start of
+            // MsgList but keeps TimeLine, so packages before that time are sent at once on resume.
+            timer.Dispose();
+            pkgqueue = null;
+            Close();
+        }
+
+        public void GoOn()
+        {
+            CreatePackageQueue();
+            // Does not call Open; the handle from an earlier Open is used, and after Pause or
+            // finish it is 0 until Open is called again.
+            timer = new Timer(TimerTick, null, 0, TimerInterval);
+        }
+        public override void Play()
+        {
+            TimeLine = 0;
+            GoOn();
+        }
+    }
+}
