@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 
 namespace midi
@@ -35,13 +36,14 @@ namespace midi
         private void CreatePackageQueue()
         {
             var packages = MessageProcessor.GetPackagesList(MsgList);
-            pkgqueue = new Queue<MessagesPackage>(packages);
+            // Packages up to the last tick's time (TimeLine - TimerInterval) were already sent.
+            pkgqueue = new Queue<MessagesPackage>(packages.Where(p => p.TimeLine > TimeLine - TimerInterval));
         }
 
         public void Pause()
         {
-            // Resetting the queue to null stops sending; GoOn rebuilds the queue from the start of
-            // MsgList but keeps TimeLine, so packages before that time are sent at once on resume.
+            // Resetting the queue to null stops sending; GoOn rebuilds the queue from the packages
+            // not yet sent and keeps TimeLine, so playing goes on from where it stopped.
             timer.Dispose();
             pkgqueue = null;
             Close();
