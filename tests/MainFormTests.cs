@@ -38,7 +38,8 @@ namespace midi.Tests
 
             var messages = log.Messages();
             Assert.Equal(button.Contains("Imperial") ? imperialNotes : elCondorPasaNotes, log.NoteOns());
-            Assert.Equal(programChange != 0, messages[0] == programChange);
+            // The program change where the method sends one, else none before the first note.
+            Assert.Equal(programChange, (messages[0] & 0xF0) == 0xC0 ? messages[0] : 0);
             var records = log.Records();
             Assert.Equal("close", records.Last().Kind);
             Assert.True(records.Last().Ms - records.First().Ms >= length - 5);
