@@ -79,8 +79,10 @@ namespace midi
                     .Select(i => i + 4 * 12)
                     .ToArray(), barDuration, 80, 2))
                 .ToArray();
-            timerPlayer = new TimerPlayer { MsgList = MessageProcessor.MergeMessagesLists(melody, chords) };
-            timerPlayer.Open();
+            // Один проигрыватель на окно: повторное нажатие начинает аккомпанемент заново, а не
+            // запускает второй рядом с первым.
+            timerPlayer = timerPlayer ?? new TimerPlayer();
+            timerPlayer.MsgList = MessageProcessor.MergeMessagesLists(melody, chords);
             timerPlayer.Play();
             btnPause.Enabled = true;
             btnGoOn.Enabled = true;
@@ -93,8 +95,6 @@ namespace midi
 
         private void btnGoOn_Click(object sender, EventArgs e)
         {
-            // GoOn не открывает устройство, а Pause его закрыла.
-            timerPlayer.Open();
             timerPlayer.GoOn();
         }
 

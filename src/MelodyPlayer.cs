@@ -19,12 +19,12 @@ namespace midi
             midiOutShortMsg(handle,(127<<16)+(note<<8)+128);
         }
         /// <summary>
-        /// The enum values are 1-based while the MIDI program byte is 0-based, so each member
-        /// selects the next program up.
+        /// The enum values are 1-based while the MIDI program byte is 0-based, so one is subtracted
+        /// from the member.
         /// </summary>
         public void SetInstrument(MusicalInstruments id)
         {
-            midiOutShortMsg(handle, ((int)id << 8) + 192);
+            midiOutShortMsg(handle, (((int)id - 1) << 8) + 192);
         }
         /// <summary>
         /// Walks MsgList sending each word as a short message; a 0 consumes the following word as a

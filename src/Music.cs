@@ -40,9 +40,13 @@ namespace midi
         public MidiOutCaps GetDevCaps(int deviceId)
         {
             MidiOutCaps midiOutCaps = new MidiOutCaps();
-            // The struct size is passed so the driver knows how much to fill; the result code is
-            // not checked, so a failed call returns a zeroed struct.
+            // The struct size is passed so the driver knows how much to fill; a failed call leaves
+            // the struct zeroed, so its result code is reported instead.
             int result = midiOutGetDevCaps(deviceId, ref midiOutCaps, (uint)Marshal.SizeOf(midiOutCaps));
+            if (result != 0)
+            {
+                throw new InvalidOperationException($"Устройство MIDI {deviceId} не ответило на запрос свойств, код ошибки {result}");
+            }
             return midiOutCaps;
         }
         public void PlayC()
@@ -74,7 +78,7 @@ namespace midi
 
     /// <summary>
     /// Numbering follows the 1-based General MIDI program list; subtract one for the byte sent to
-    /// the device, as SetInstrument does implicitly.
+    /// the device, as SetInstrument does.
     /// </summary>
     public enum MusicalInstruments
     {

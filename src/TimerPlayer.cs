@@ -17,7 +17,14 @@ namespace midi
         /// </summary>
         private void TimerTick(object state)
         {
-            if(pkgqueue.Count == 0 || pkgqueue.Peek() == null)
+            // Pause may set pkgqueue to null while a tick runs, so a tick keeps the queue it began
+            // with and does nothing after a Pause.
+            var queue = pkgqueue;
+            if (queue == null)
+            {
+                return;
+            }
+            if(queue.Count == 0 || queue.Peek() == null)
             {
                 timer.Dispose();
                 TimeLine = 0;
@@ -26,9 +33,9 @@ namespace midi
             }
             // Packages are due when their time is not past TimeLine, so timing resolution is
             // TimerInterval (50 ms by default).
-            while(pkgqueue.Count > 0 && !(pkgqueue.Peek().TimeLine > TimeLine))
+            while(queue.Count > 0 && !(queue.Peek().TimeLine > TimeLine))
             {
-                pkgqueue.Dequeue().MessagesList.ForEach(msg => midiOutShortMsg(handle, msg));
+                queue.Dequeue().MessagesList.ForEach(msg => midiOutShortMsg(handle, msg));
             }
             TimeLine += TimerInterval;
         }
@@ -52,8 +59,13 @@ namespace midi
         public void GoOn()
         {
             CreatePackageQueue();
-            // Does not call Open; the handle from an earlier Open is used, and after Pause or
-            // finish it is 0 until Open is called again.
+            // A timer still running is stopped, so only one sends the queue. The handle from an
+            // earlier Open is used; after Pause or finish it is 0 and the device is opened again.
+            timer?.Dispose();
+            if (handle == 0)
+            {
+                Open();
+            }
             timer = new Timer(TimerTick, null, 0, TimerInterval);
         }
         public override void Play()

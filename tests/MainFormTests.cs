@@ -28,7 +28,7 @@ namespace midi.Tests
         [Theory]
         [InlineData("btnImperialWithMessages", 0, 6800)]
         [InlineData("btnImperialWithNotes", 0x2CC0, 6800)]
-        [InlineData("btnElCondorPasaWithNotes", 0x4EC0, 5000)]
+        [InlineData("btnElCondorPasaWithNotes", 0x4DC0, 5000)]
         [InlineData("btnElCondorPasaWithMessages", 0x4EC0, 5000)]
         public void MelodyButtonPlaysTheResourceNotes(string button, int programChange, int length)
         {
