@@ -57,8 +57,7 @@ namespace midi
                 {
                     var noteNum = NoteNumberFromFriquency(double.Parse(str[i]));
                     /* 144 - статус "нажатие", 128 - статус "отпускание" */
-                    var st = (127 << 16) + (noteNum << 8);
-                    var noteOn = st + 144;
+                    var noteOn = (127 << 16) + (noteNum << 8) + 144;
                     notes.Add(noteOn);
                     // Each note becomes noteOn, 0, duration, noteOff: the pause sits between the
                     // two messages so the note sounds for that long.

@@ -55,15 +55,15 @@ namespace midi
              // Device 0 with flag 0x00030000, which in winmm selects a function callback; the
              // delegate is passed directly and not kept in a field, so only this call holds a
              // reference to it.
-             int result = midiOutOpen(ref handle, 0, CallBack, 0, 0x00030000);
+             midiOutOpen(ref handle, 0, CallBack, 0, 0x00030000);
              // 0x14C0 is a program change on channel 0 to program 0x14.
-             result = midiOutShortMsg(handle, 0x14C0);
+             midiOutShortMsg(handle, 0x14C0);
              // These three are note-ons at velocity 0x10 for notes 0x3C, 0x40 and 0x43, sounding
              // together; no note-off or close follows, so they keep sounding and the handle stays
              // open.
-             result = midiOutShortMsg(handle, 0x103C90);
-             result = midiOutShortMsg(handle, 0x104090);
-             result = midiOutShortMsg(handle, 0x104390);
+             midiOutShortMsg(handle, 0x103C90);
+             midiOutShortMsg(handle, 0x104090);
+             midiOutShortMsg(handle, 0x104390);
 
         }
         private void CallBack(int handle, int message, int instance, int param1, int param2)
